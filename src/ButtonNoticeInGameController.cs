@@ -28,7 +28,7 @@ public class BackButton : MonoBehaviour
         if (StaticLOLDefends.isHelped)
         {
             // Press scaling and map selection only happen once isHelped is set; the click sound
-            // always plays.
+            // plays whatever isHelped is.
             this.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
         }
     }

@@ -1,0 +1,9 @@
+public class MonsterPool : ObjectPool
+{
+    public static MonsterPool instance;
+
+    void Awake()
+    {
+        instance = this;
+    }
+}

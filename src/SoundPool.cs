@@ -1,0 +1,9 @@
+public class SoundPool : ObjectPool
+{
+    public static SoundPool instance;
+
+    void Awake()
+    {
+        instance = this;
+    }
+}
