@@ -21,6 +21,16 @@ public class JobTests
     // The tower stands at (2, 1): with the example's camera it is at (800, 480) on the screen.
     private static void TapTower() => GameScene.Tap(800, 480);
 
+    // Press: one click heard and the button grown; release: back to 1.
+    private static void PressAndRelease(GameObject button, float pressedScale)
+    {
+        button.SendMessage("OnMouseDown");
+        Assert.Equal(pressedScale, button.transform.localScale.x);
+        Assert.Equal(1, GameScene.SoundsPlayed());
+        button.SendMessage("OnMouseUp");
+        Assert.Equal(1f, button.transform.localScale.x);
+    }
+
     [Fact]
     public void AwakeSetsTheScreen()
     {
@@ -104,11 +114,7 @@ public class JobTests
     [Fact]
     public void MenuButtonOpensTheMenuAndPauses()
     {
-        scene.menuButton.SendMessage("OnMouseDown");
-        Assert.Equal(1.2f, scene.menuButton.transform.localScale.x);
-        Assert.Equal(1, GameScene.SoundsPlayed());
-        scene.menuButton.SendMessage("OnMouseUp");
-        Assert.Equal(1f, scene.menuButton.transform.localScale.x);
+        PressAndRelease(scene.menuButton, 1.2f);
         Assert.True(scene.gamePlay.menu.activeSelf);
         Assert.True(StaticLOLDefends.isPause);
     }
@@ -128,11 +134,7 @@ public class JobTests
     [Fact]
     public void BackButtonShowsTheFirstSelectMapView()
     {
-        scene.backButton.SendMessage("OnMouseDown");
-        Assert.Equal(1.1f, scene.backButton.transform.localScale.x);
-        Assert.Equal(1, GameScene.SoundsPlayed());
-        scene.backButton.SendMessage("OnMouseUp");
-        Assert.Equal(1f, scene.backButton.transform.localScale.x);
+        PressAndRelease(scene.backButton, 1.1f);
         Assert.Equal(new[] { true, false, false }, scene.views.Select(view => view.activeSelf));
     }
 

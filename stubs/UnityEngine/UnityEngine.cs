@@ -135,8 +135,12 @@ namespace UnityEngine
             get => parent == null ? localPosition : parent.position + Vector3.Scale(parent.lossyScale, localPosition);
             set
             {
-                Vector3 scale = parent == null ? new Vector3(1, 1, 1) : parent.lossyScale;
-                Vector3 offset = parent == null ? value : value - parent.position;
+                if (parent == null)
+                {
+                    localPosition = value;
+                    return;
+                }
+                Vector3 offset = value - parent.position, scale = parent.lossyScale;
                 localPosition = new Vector3(offset.x / scale.x, offset.y / scale.y, offset.z / scale.z);
             }
         }
