@@ -16,8 +16,8 @@ public class RaysCat : MonoBehaviour
             if (hit.collider != null)
             {
                 // The hit collider belongs to a child object, so tag, scale and attack radius are
-                // read from its parent. A hit collider with no parent makes this line throw.
-                if(hit.collider.transform.parent.tag.Equals("Character") || hit.collider.transform.parent.tag.Equals("Tower"))
+                // read from its parent. A hit collider with no parent is passed over.
+                if(hit.collider.transform.parent != null && (hit.collider.transform.parent.tag.Equals("Character") || hit.collider.transform.parent.tag.Equals("Tower")))
                 {
                     if (StaticLOLDefends.isSound)
                     {
