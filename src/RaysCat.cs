@@ -31,7 +31,7 @@ public class RaysCat : MonoBehaviour
                         {
                             if (StaticLOLDefends.isHelped)
                             {
-                                float num = hit.collider.transform.parent.localScale.x;
+                                float scale = hit.collider.transform.parent.localScale.x;
                                 float distanceAtck = hit.collider.transform.parent.GetComponent<CircleCollider2D>().radius;
                                 // Range.instance.isView was already checked false above, so this
                                 // branch shows the range rather than hiding it.
@@ -44,13 +44,12 @@ public class RaysCat : MonoBehaviour
                                     // The radius is in the parent's local units, so it is scaled
                                     // by localScale.x to get the world range. For example, a scale
                                     // of 2 and a radius of 1.5 give 3.
-                                    float disAtck = num * distanceAtck;
-                                    Range.instance.View(hit.collider.transform.parent,disAtck);
+                                    Range.instance.View(hit.collider.transform.parent, scale * distanceAtck);
                                 }                               
                             }
                             else if(StaticLOLDefends.countIdHelp == 13)
                             {
-                                float num = hit.collider.transform.parent.localScale.x;
+                                float scale = hit.collider.transform.parent.localScale.x;
                                 float distanceAtck = hit.collider.transform.parent.GetComponent<CircleCollider2D>().radius;
                                 if (Range.instance.isView && Range.instance.curentTower.Equals(hit.collider.transform.parent))
                                 {
@@ -58,9 +57,7 @@ public class RaysCat : MonoBehaviour
                                 }
                                 else
                                 {
-                                    float disAtck = num * distanceAtck;
-                                    
-                                    Range.instance.View(hit.collider.transform.parent, disAtck);
+                                    Range.instance.View(hit.collider.transform.parent, scale * distanceAtck);
                                 }
                                 StaticLOLDefends.countIdHelp = 14;
 
