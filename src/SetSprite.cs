@@ -22,8 +22,7 @@ public class SetSprite : MonoBehaviour
         }
         else
         {
-            SpriteRenderer tem = gameObject.GetComponent<SpriteRenderer>();
-            tem.sortingLayerID = 122;
+            gameObject.GetComponent<SpriteRenderer>().sortingLayerID = 122;
         }
     }
 

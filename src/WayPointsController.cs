@@ -14,8 +14,7 @@ public class WayPointsController : MonoBehaviour {
 			Vector2 v = tran.position;
 			// Shifts every point by the same offset, 0.32 right and 0.32 down; a child at (1, 2)
 			// gives (1.32, 1.68).
-			Vector2 vector = new Vector2 (v.x + 0.32f, v.y - 0.32f);
-			patch.Add (vector);
+			patch.Add (new Vector2 (v.x + 0.32f, v.y - 0.32f));
 		}
 		StaticLOLDefends.listPatch.Add(patch);
 		GameObject obj = MonsterPool.instance.GetObjectForType ("Spawn_Spot",false , false );
