@@ -44,9 +44,9 @@ public class ItemInfor
 	/// <param name="startGood">Start good.</param>
 	/// <param name="extirpateGood">Extirpate good.</param>
 	/// <param name="secondsGood">Seconds good.</param>
-	/// <param name="percenDame">Percent dam age.</param>
+	/// <param name="percentDame">Percent dame.</param>
 	/// <param name="describe">Describe.</param>
-	public ItemInfor (string name, int cost, int max, int dame, float speed, int crit, int blood, int startGood, int extirpateGood, int secondsGood, int percenDame, string describe)
+	public ItemInfor (string name, int cost, int max, int dame, float speed, int crit, int blood, int startGood, int extirpateGood, int secondsGood, int percentDame, string describe)
 	{
 		this.name = name;
 		this.cost = cost;
@@ -58,8 +58,7 @@ public class ItemInfor
 		this.startGood = startGood;
 		this.extirpateGood = extirpateGood;
 		this.secondsGood = secondsGood;
-		// The parameter is spelled percenDame, so the property can be assigned without this.
-		percentDame = percenDame;
+		this.percentDame = percentDame;
 		this.describe = describe;
 	}
 }
