@@ -36,7 +36,7 @@ public class BackButton : MonoBehaviour
     {
         if (StaticLOLDefends.isHelped)
         {
-            this.transform.localScale = new Vector3(1f, 1f, 1f);
+            this.transform.localScale = Vector3.one;
             MenuController.intance.SetViewMemberSelectMap(0);
         }
     }

@@ -16,7 +16,7 @@ public class MenuButon : MonoBehaviour {
     void OnMouseUp () {
         // The scale is reset and the menu opened only when isHelped is set on release.
         if (StaticLOLDefends.isHelped) {
-            transform.localScale = new Vector3 (1, 1, 1);
+            transform.localScale = Vector3.one;
             GamePlayController.intance.menu.SetActive (true);
             StaticLOLDefends.isPause = true;
         }
